@@ -56,11 +56,12 @@ namespace EnterpriseNET.Tests
             cart.Add(Row("MemberID", 7, "ProductID", 3, "Amount", 2));
             cart.Add(Row("MemberID", 7, "ProductID", 4, "Amount", 1));
             cart.LoadData(7);
-            cart.Add(Row("MemberID", 7, "ProductID", 5, "Amount", 9));
+            cart.Add(Row("MemberID", 7, "ProductID", 5));
 
             Cart2 again = new Cart2();
             again.LoadData(7);
             Assert.Equal(new object[] { 3, 4, 5 }, again.Products.ToArray());
+            Assert.Equal(new object[] { 2, 1, 0 }, again.Amount.ToArray());
 
             Cart2 empty = new Cart2();
             empty.LoadData(8);
