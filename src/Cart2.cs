@@ -76,6 +76,7 @@ namespace EnterpriseNET.BusinessLogicLayer
                 _amount.Add(GetSafeData.ValidateDataReader_N(rdr, "Amount"));
                 _exist = true;
             }
+            rdr.Close();
             if (_cartId == 0)
             {
                 _exist = false;
@@ -100,7 +101,7 @@ namespace EnterpriseNET.BusinessLogicLayer
         public void Delete() {
             Database data = new Database(); 
             String sql = "";
-            sql = "Delete From lanmelin_Cart2 Where CartID = " + _cartId;
+            sql = "Delete From lanmelin_Cart2 Where MemberID = " + _memberID;
             data.ExecuteSQL(sql);
         }
         //删除购物车中单条记录，通过CartID删除单条记录

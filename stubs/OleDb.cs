@@ -66,16 +66,11 @@ namespace System.Data.OleDb
         }
 
         /// <summary>
-        /// 一次读完全部记录，读取器不占用数据库
+        /// 一次读完全部记录；CloseConnection 时关闭读取器即关闭连接
         /// </summary>
         public OleDbDataReader ExecuteReader(CommandBehavior behavior)
         {
-            DataTable table = ReadTable();
-            if ((behavior & CommandBehavior.CloseConnection) != 0)
-            {
-                _connection.Close();
-            }
-            return new OleDbDataReader(table);
+            return new OleDbDataReader(ReadTable(), (behavior & CommandBehavior.CloseConnection) != 0 ? _connection : null);
         }
 
         internal DataTable ReadTable()
@@ -123,11 +118,21 @@ namespace System.Data.OleDb
     public class OleDbDataReader
     {
         private DataTable _table;
+        private OleDbConnection _connection;
         private int _row = -1;
 
-        internal OleDbDataReader(DataTable table)
+        internal OleDbDataReader(DataTable table, OleDbConnection connection)
         {
             _table = table;
+            _connection = connection;
+        }
+
+        public void Close()
+        {
+            if (_connection != null)
+            {
+                _connection.Close();
+            }
         }
 
         public bool Read()

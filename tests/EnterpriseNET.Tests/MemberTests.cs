@@ -36,6 +36,7 @@ namespace EnterpriseNET.Tests
             string secret = Encrypt.EncryptString("Hello 你好", "key1");
             Assert.NotEqual("Hello 你好", secret);
             Assert.Equal("Hello 你好", Encrypt.DecryptString(secret, "key1"));
+            Assert.Equal("ba", Encrypt.DecryptString(Encrypt.EncryptString("ba", "a"), "a"));
         }
 
         [Fact]

@@ -39,8 +39,9 @@ namespace EnterpriseNET.Tests
             cart.Delete();
             Cart2 left = new Cart2();
             left.LoadData(7);
-            Assert.Equal(2, left.CartID);
-            Assert.Equal(new object[] { 2 }, left.Products.ToArray());
+            Assert.False(left.Exist);
+            Assert.Empty(left.Products);
+            Assert.Single(Cart2.Query(8).Rows);
         }
 
         [Fact]

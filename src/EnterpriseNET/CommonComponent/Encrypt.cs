@@ -22,7 +22,7 @@ namespace EnterpriseNET.CommonComponent
                     data[i] = Convert.ToByte(data[i] ^ keys[j]);
                 }
             }
-            return (new System.Text.UnicodeEncoding().GetString(data)).TrimEnd('\0'); //异或完成的字串
+            return (new System.Text.UnicodeEncoding().GetString(data)); //异或完成的字串
         }
         // 解密字符串
         public static string DecryptString(string str, string key)
