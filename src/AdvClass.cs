@@ -67,7 +67,7 @@ namespace EnterpriseNET.BusinessLogicLayer
             Database data = new Database();
 
             String sql = "";
-            sql = "Select AdvClassID,AdvClassSortID,AdvClassName,AddTime From Lanmelin_AdvClass where AdvClassID = " + Convert.ToInt32(advClassID);
+            sql = "Select AdvClassID,AdvClassSortID,AdvClassName,AddTime From Lanmelin_AdvClass where AdvClassID = " + advClassID;
             DataRow row = data.GetDataRow(sql);
             if (row != null)
             {

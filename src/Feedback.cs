@@ -50,7 +50,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 			Database _db=new Database();
 			string strSql="";
 
-			strSql="Select FeedbackID,FBStyle,FBContent,CompanyName,FBName,Email,Fax,Tel,ZipCode,Address,AddTime From lanmelin_Feedback where FeedbackID = "+Convert.ToInt32(feedbackID);
+			strSql="Select FeedbackID,FBStyle,FBContent,CompanyName,FBName,Email,Fax,Tel,ZipCode,Address,AddTime From lanmelin_Feedback where FeedbackID = "+ feedbackID;
 			
 			DataRow dr=_db.GetDataRow(strSql);
             if(dr!=null)
@@ -138,7 +138,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 
 			Database _db=new Database();
 
-			_db.ExecuteSQL(strSql);;
+			_db.ExecuteSQL(strSql);
 		}
 		#endregion
 

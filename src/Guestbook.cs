@@ -70,7 +70,7 @@ namespace EnterpriseNET.BusinessLogicLayer
         {
             Database db = new Database();
             string strSql = "";
-            strSql = "Select GuestBookID,GuestName,GuestPosition,Sex,CompanyName,Tel,Email,WebSite,GuestContent,AddTime From lanmelin_GuestBook where GuestBookID = " + Convert.ToInt32(guestBookID);
+            strSql = "Select GuestBookID,GuestName,GuestPosition,Sex,CompanyName,Tel,Email,WebSite,GuestContent,AddTime From lanmelin_GuestBook where GuestBookID = " + guestBookID;
             DataRow dr = db.GetDataRow(strSql);
             if (dr != null)
             {

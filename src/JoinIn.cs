@@ -160,7 +160,7 @@ namespace EnterpriseNET.BusinessLogicLayer
             Database data = new Database(); 
 
             String sql = "";
-            sql = "Select JoinInID,UserName,Email,MSN,Skype,CompanyName,CompanyNum,Contactor,Sex,Tel,Fax,Address,WebSite,AddTime From lanmelin_JoinIn where JoinInID = " + Convert.ToInt32(joinInID);
+            sql = "Select JoinInID,UserName,Email,MSN,Skype,CompanyName,CompanyNum,Contactor,Sex,Tel,Fax,Address,WebSite,AddTime From lanmelin_JoinIn where JoinInID = " + joinInID;
 
             DataRow row = data.GetDataRow(sql);
             if (row != null)

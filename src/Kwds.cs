@@ -40,7 +40,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 			Database _db=new Database();
 			string strSql="";
 
-			strSql="Select KwdID,KwdSortID,KwdName,KwdClassID,KwdLinkUrl,KwdDesc,AddTime From lanmelin_Kwd where KwdID = "+Convert.ToInt32(kwdID);
+			strSql="Select KwdID,KwdSortID,KwdName,KwdClassID,KwdLinkUrl,KwdDesc,AddTime From lanmelin_Kwd where KwdID = "+ kwdID;
 			
 			DataRow dr=_db.GetDataRow(strSql);
             if(dr!=null)
@@ -114,7 +114,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 
 			Database _db=new Database();
 
-			_db.ExecuteSQL(strSql);;
+			_db.ExecuteSQL(strSql);
 		}
 		#endregion
 	}

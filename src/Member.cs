@@ -121,7 +121,7 @@ namespace EnterpriseNET.BusinessLogicLayer
         {
             Database db = new Database();
             string strSql = "";
-            strSql = "Select MemberID,MemberAccount,MemberPassword,CompanyName,Address,ZipCode,Contactor,ContactorDuty,Tel,Fax,Mobile,Email,WebSite,MemberProfile,CheckState,AddTime From lanmelin_Members where MemberID = " + Convert.ToInt32(memberID);
+            strSql = "Select MemberID,MemberAccount,MemberPassword,CompanyName,Address,ZipCode,Contactor,ContactorDuty,Tel,Fax,Mobile,Email,WebSite,MemberProfile,CheckState,AddTime From lanmelin_Members where MemberID = " + memberID;
 
             DataRow dr = db.GetDataRow(strSql);
             if (dr != null)

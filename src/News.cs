@@ -55,7 +55,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 			Database _db=new Database();
 			string strSql="";
 
-			strSql="Select NewsID,ClassID,PicPathSmall,PicPathBig,NewsTitle,SEOTitle,SeoKeywords,SeoDesc,NewsContent,ClickTimes,IsRelease,AddWho,AddTime,ReleaseTime From lanmelin_News where NewsID = "+Convert.ToInt32(newsID);
+			strSql="Select NewsID,ClassID,PicPathSmall,PicPathBig,NewsTitle,SEOTitle,SeoKeywords,SeoDesc,NewsContent,ClickTimes,IsRelease,AddWho,AddTime,ReleaseTime From lanmelin_News where NewsID = "+ newsID;
 			
 			DataRow dr=_db.GetDataRow(strSql);
             if(dr!=null)
@@ -158,7 +158,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 
 			Database _db=new Database();
 
-			_db.ExecuteSQL(strSql);;
+			_db.ExecuteSQL(strSql);
 		}
 		#endregion
 	}

@@ -53,7 +53,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 			Database _db=new Database();
 			string strSql="";
 
-			strSql="Select OrderID,OrderSubject,OrderDesc,CompanyName,Manager,Address,ZipCode,Tel,Fax,Mobile,WebSite,Email,AddTime From lanmelin_Order where OrderID = "+Convert.ToInt32(orderID);
+			strSql="Select OrderID,OrderSubject,OrderDesc,CompanyName,Manager,Address,ZipCode,Tel,Fax,Mobile,WebSite,Email,AddTime From lanmelin_Order where OrderID = "+ orderID;
 			
 			DataRow dr=_db.GetDataRow(strSql);
             if(dr!=null)
@@ -145,7 +145,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 
 			Database _db=new Database();
 
-			_db.ExecuteSQL(strSql);;
+			_db.ExecuteSQL(strSql);
 		}
 		#endregion
 	}

@@ -72,7 +72,7 @@ namespace EnterpriseNET.BusinessLogicLayer
         {
             Database db = new Database();
             string strSql = "";
-            strSql = "Select ProductID,ProductName,ProductModel,ClassID,PicPathSmall,PicPathBig,ProductContent,AddTime From lanmelin_Product1 where ProductID = " + Convert.ToInt32(productID);
+            strSql = "Select ProductID,ProductName,ProductModel,ClassID,PicPathSmall,PicPathBig,ProductContent,AddTime From lanmelin_Product1 where ProductID = " + productID;
             DataRow dr = db.GetDataRow(strSql);
             if (dr != null)
             {

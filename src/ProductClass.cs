@@ -102,7 +102,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 		{
 			Database _db=new Database();
 			string strSql="";
-			strSql="Select ClassID,ClassName,ClassSortID,AddTime From lanmelin_ProductClass where ClassID = "+Convert.ToInt32(classID);
+			strSql="Select ClassID,ClassName,ClassSortID,AddTime From lanmelin_ProductClass where ClassID = "+ classID;
 			DataRow dr=_db.GetDataRow(strSql);
             if(dr!=null)
             {
@@ -177,7 +177,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 
 			Database _db=new Database();
 
-			_db.ExecuteSQL(strSql);;
+			_db.ExecuteSQL(strSql);
 		}
 		#endregion
 	}

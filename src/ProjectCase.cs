@@ -61,7 +61,7 @@ namespace EnterpriseNET.BusinessLogicLayer
         {
             Database db = new Database();
             string strSql = "";
-            strSql = "Select ProjectID,ProjectName,PicPathSmall,PicPathBig,ProjectContent,AddTime From lanmelin_ProjectCase where ProjectID = " + Convert.ToInt32(projectID);
+            strSql = "Select ProjectID,ProjectName,PicPathSmall,PicPathBig,ProjectContent,AddTime From lanmelin_ProjectCase where ProjectID = " + projectID;
             DataRow dr = db.GetDataRow(strSql);
             if (dr != null)
             {

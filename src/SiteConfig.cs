@@ -192,7 +192,7 @@ namespace EnterpriseNET.BusinessLogicLayer
             Database data = new Database();
 
             String sql = "";
-            sql = "Select siteConfigID,companyName,logoPicUrl,logoAlt,ErweimaPicUrl,ErweimaAlt,MobilePicUrl,MobileAlt,Address,tel,Contacts,Tel400,Mobile,fax,email,WebSite,RecordNumber,Statistics,siteProfile,addTime From Lanmelin_SiteConfig where SiteConfigID = " + Convert.ToInt32(siteConfigID);
+            sql = "Select siteConfigID,companyName,logoPicUrl,logoAlt,ErweimaPicUrl,ErweimaAlt,MobilePicUrl,MobileAlt,Address,tel,Contacts,Tel400,Mobile,fax,email,WebSite,RecordNumber,Statistics,siteProfile,addTime From Lanmelin_SiteConfig where SiteConfigID = " + siteConfigID;
 
             DataRow row = data.GetDataRow(sql);
             if (row != null)

@@ -48,7 +48,7 @@ namespace EnterpriseNET.BusinessLogicLayer
 			Database _db=new Database();
 			string strSql="";
 
-			strSql="Select SiteInfoID,SiteInfoClassID,SiteInfoTitle,SeoTitle,SeoKeywords,SeoDesc,SiteContent,ClickTimes,AddTime From lanmelin_SiteInfo where SiteInfoID = "+Convert.ToInt32(siteInfoID);
+			strSql="Select SiteInfoID,SiteInfoClassID,SiteInfoTitle,SeoTitle,SeoKeywords,SeoDesc,SiteContent,ClickTimes,AddTime From lanmelin_SiteInfo where SiteInfoID = "+ siteInfoID;
 			
 			DataRow dr=_db.GetDataRow(strSql);
             if(dr!=null)

@@ -106,7 +106,7 @@ namespace EnterpriseNET.BusinessLogicLayer
             Database data = new Database();
 
             String sql = "";
-            sql = "Select SiteInfoClassID,LanguageVersion,SiteInfoSortID,SiteClassName,SeoTitle,SeoKeywords,SeoDesc,AddWho,AddTime From lanmelin_SiteInfoClass where SiteInfoClassID = " + Convert.ToInt32(siteInfoClassID);
+            sql = "Select SiteInfoClassID,LanguageVersion,SiteInfoSortID,SiteClassName,SeoTitle,SeoKeywords,SeoDesc,AddWho,AddTime From lanmelin_SiteInfoClass where SiteInfoClassID = " + siteInfoClassID;
             DataRow row = data.GetDataRow(sql);
             if (row != null)
             {

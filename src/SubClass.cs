@@ -95,7 +95,7 @@ namespace EnterpriseNET.BusinessLogicLayer
         {
             Database db = new Database();
             string strSql = "";
-            strSql = "Select SubID,SubSortID,MajorID,SubName,subNameEn,SeoTitle,seoTitleEn,SeoKeywords,seoKeywordsEn,SeoDesc,seoDescEn,AddTime From lanmelin_SubClass where SubID = " + Convert.ToInt32(subID);
+            strSql = "Select SubID,SubSortID,MajorID,SubName,subNameEn,SeoTitle,seoTitleEn,SeoKeywords,seoKeywordsEn,SeoDesc,seoDescEn,AddTime From lanmelin_SubClass where SubID = " + subID;
             DataRow dr = db.GetDataRow(strSql);
             if (dr != null)
             {
@@ -125,7 +125,7 @@ namespace EnterpriseNET.BusinessLogicLayer
         {
             Database db = new Database();
             string strSql = "";
-            strSql = "Select SubID,SubSortID,MajorID,MajorName,MajorNameEn,SubName,subNameEn,SeoTitle,seoTitleEn,SeoKeywords,seoKeywordsEn,SeoDesc,seoDescEn,AddTime From lanmelin_V_Major_Sub_Class where SubID = " + Convert.ToInt32(subID);
+            strSql = "Select SubID,SubSortID,MajorID,MajorName,MajorNameEn,SubName,subNameEn,SeoTitle,seoTitleEn,SeoKeywords,seoKeywordsEn,SeoDesc,seoDescEn,AddTime From lanmelin_V_Major_Sub_Class where SubID = " + subID;
             DataRow dr = db.GetDataRow(strSql);
             if (dr != null)
             {

@@ -89,7 +89,7 @@ namespace EnterpriseNET.BusinessLogicLayer
             Database data = new Database();
 
             String sql = "";
-            sql = "Select AdvID,AdvSortID,AdvClassID,AdvName,AdvPicUrl,LinkUrl,AddTime From Lanmelin_Adv where AdvID = " + Convert.ToInt32(advID);
+            sql = "Select AdvID,AdvSortID,AdvClassID,AdvName,AdvPicUrl,LinkUrl,AddTime From Lanmelin_Adv where AdvID = " + advID;
             DataRow row = data.GetDataRow(sql);
             if (row != null)
             {
