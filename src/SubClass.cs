@@ -182,11 +182,11 @@ namespace EnterpriseNET.BusinessLogicLayer
         /// <summary>
         /// 增加新的记录
         /// </summary>
-        /// <param name="subName"></param>
-        public void Add(Hashtable subName)
+        /// <param name="subClass"></param>
+        public void Add(Hashtable subClass)
         {
             Database db = new Database();
-            db.Insert("lanmelin_SubClass", subName);
+            db.Insert("lanmelin_SubClass", subClass);
         }
 
 
@@ -194,12 +194,12 @@ namespace EnterpriseNET.BusinessLogicLayer
         /// <summary>
         /// 更新记录
         /// </summary>
-        /// <param name="subName"></param>
-        public void Update(Hashtable subName)
+        /// <param name="subClass"></param>
+        public void Update(Hashtable subClass)
         {
             Database db = new Database();
             string where = "where SubID = " + subID;
-            db.Update("lanmelin_SubClass", subName, where);
+            db.Update("lanmelin_SubClass", subClass, where);
         }
 
 
